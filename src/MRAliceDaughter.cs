@@ -1,0 +1,15 @@
+using ModelReplacement;
+using UnityEngine;
+
+namespace AliceModel
+{
+    // Body replacement that loads the AliceDaughter prefab from the bundle
+    public class MRAliceDaughter : BodyReplacementBase
+    {
+        protected override GameObject LoadAssetsAndReturnModel()
+        {
+            // The name must match the prefab inside the bundle, or LoadAsset returns null.
+            return Assets.MainAssetBundle.LoadAsset<GameObject>("AliceDaughter");
+        }
+    }
+}
